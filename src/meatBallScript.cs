@@ -1,0 +1,44 @@
+using UnityEngine;
+
+public class meatBallScript : MonoBehaviour {
+	
+	Vector3 moveToward;
+	Vector3 startposition;
+	Vector3 rottta;
+	float aliveTimer;
+	bool aliveON;
+	public static Vector3 direction;
+	float dropTime;
+	
+	// Use this for initialization
+	void Start () {
+		startposition = this.transform.position;
+		moveToward = SunMaster.mousePress;
+		// The heading is fixed at spawn from the spawn point to the press point.
+		rottta = moveToward - startposition;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		aliveTimer += Time.deltaTime;
+		// Sound 89 plays once, after 1.2 s.
+		if (aliveTimer > 1.2f && !aliveON) {
+			PlaySound.soundPlay = 89;
+			aliveON = true;
+		}
+		if(aliveTimer > 1.3f){
+				dropTime = 2;
+			}
+		if (aliveTimer > 4.75) {
+			Destroy (this.gameObject);
+				}
+		// The target is the unit heading times 100, measured from the world origin. Speed is 2
+		// units/s, then 4 after 1.3 s.
+		this.transform.position = Vector3.MoveTowards(this.transform.position,rottta.normalized*100,Time.deltaTime*(2+dropTime));
+		// This field is static, so the last instance to update sets it for all.
+		direction = rottta.normalized;
+		
+		float angle = Mathf.Atan2(rottta.y, rottta.x) * Mathf.Rad2Deg;
+		transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
+	}
+}
