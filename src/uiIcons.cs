@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class uiIcons : MonoBehaviour {
+
+	public static int manyTimes8;
+	public static bool changeBack;
+}
