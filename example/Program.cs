@@ -17,6 +17,18 @@ public static class Program
         Func<string> status;
         switch (mode)
         {
+            case "hook":
+                Host.Load(HookScene.Build);
+                status = HookScene.Status;
+                break;
+            case "sun":
+                Host.Load(SunScene.Build);
+                status = SunScene.Status;
+                break;
+            case "precision":
+                Host.Load(PrecisionScene.Build);
+                status = PrecisionScene.Status;
+                break;
             case "shop":
                 Host.Load(ShopScene.Build);
                 status = ShopScene.Status;
