@@ -82,6 +82,12 @@ public static class Play
         return GameObject.Find(name);
     }
 
+    /// <summary>The first live object's component of that type.</summary>
+    public static T First<T>()
+    {
+        return Host.Objects.Select(obj => obj.GetComponent<T>()).First(component => component != null);
+    }
+
     public static string Text(string name)
     {
         return Find(name).GetComponent<GUIText>().text;
