@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using UnityEngine;
 
@@ -11,38 +12,30 @@ public static class Program
 {
     public const float FrameTime = 1f / 60f;
 
+    /// <summary>Each mode's scene and its status line.</summary>
+    static readonly Dictionary<string, (Action, Func<string>)> Modes = new Dictionary<string, (Action, Func<string>)>
+    {
+        { "hook", (HookScene.Build, HookScene.Status) },
+        { "sun", (SunScene.Build, SunScene.Status) },
+        { "precision", (PrecisionScene.Build, PrecisionScene.Status) },
+        { "shop", (ShopScene.Build, ShopScene.Status) },
+    };
+
     public static int Main(string[] args)
     {
         string mode = args.Length > 0 ? args[0] : "";
-        Func<string> status;
-        switch (mode)
+        if (!Modes.TryGetValue(mode, out (Action build, Func<string> status) scene))
         {
-            case "hook":
-                Host.Load(HookScene.Build);
-                status = HookScene.Status;
-                break;
-            case "sun":
-                Host.Load(SunScene.Build);
-                status = SunScene.Status;
-                break;
-            case "precision":
-                Host.Load(PrecisionScene.Build);
-                status = PrecisionScene.Status;
-                break;
-            case "shop":
-                Host.Load(ShopScene.Build);
-                status = ShopScene.Status;
-                break;
-            default:
-                Console.WriteLine("usage: MODE [LEVEL], MODE = hook, sun, precision or shop");
-                return 2;
+            Console.WriteLine("usage: MODE [LEVEL], MODE = hook, sun, precision or shop");
+            return 2;
         }
+        Host.Load(scene.build);
         Host.Frame(FrameTime);
         if (args.Length > 1)
         {
             Act("click Level" + args[1]);
         }
-        Console.WriteLine(status());
+        Console.WriteLine(scene.status());
         string line;
         while ((line = Console.ReadLine()) != null)
         {
@@ -50,7 +43,7 @@ public static class Program
             {
                 continue;
             }
-            Console.WriteLine(Act(line) ? status() : "unknown action: " + line + " (wait SECONDS, press X Y, click NAME)");
+            Console.WriteLine(Act(line) ? scene.status() : "unknown action: " + line + " (wait SECONDS, press X Y, click NAME)");
         }
         return 0;
     }
