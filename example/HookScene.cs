@@ -181,13 +181,13 @@ public static class HookScene
     /// </summary>
     public static string Status()
     {
-        Vector3 hook = Scene.Find("hook").transform.position;
+        Vector3 hook = GameObject.Find("hook").transform.position;
         string heroes = string.Join(" ", Host.Objects.Where(obj => obj.GetComponent<HookEnemyScript>() != null)
             .Select(obj => obj.name.Replace("(Clone)", "") + obj.transform.position + (obj.transform.position == hook ? "hooked" : "")));
         string stars = string.Join(" ", new[] { GLOBAL.hookstarlevel1, GLOBAL.hookstarlevel2, GLOBAL.hookstarlevel3,
             GLOBAL.hookstarlevel4, GLOBAL.hookstarlevel5, GLOBAL.hookstarlevel6 }.Select((n, i) => "L" + (i + 1) + ":" + n));
         string icons = string.Join(" ", new[] { "SongIcon", "StormIcon", "GodIcon", "AxeIcon" }
-            .Where(name => Scene.Find(name).GetComponent<Renderer>().enabled));
+            .Where(name => GameObject.Find(name).GetComponent<Renderer>().enabled));
         return "level " + GameMaster.level + " time " + GameMaster.gameTime.ToString("0.0") + " health " + GameMaster.health
             + "/" + GameMaster.maxhealth + " mana " + GameMaster.mana + "/" + GameMaster.maxmana + " score " + GameMaster.currentScore
             + " caught " + Scene.Text("Caught") + " hooked " + GLOBAL.ENEMIESHOOKED + " | stars " + stars + " HOOKSTARS " + GLOBAL.HOOKSTARS

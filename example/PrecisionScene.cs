@@ -49,8 +49,8 @@ public static class PrecisionScene
     /// <summary>Timer and caught labels, spawn count, live creatures, screens, the hook and what was heard.</summary>
     public static string Status()
     {
-        masterPrecision master = Scene.Find("_GM").GetComponent<masterPrecision>();
-        Vector3 hook = Scene.Find("hooknew").transform.position;
+        masterPrecision master = GameObject.Find("_GM").GetComponent<masterPrecision>();
+        Vector3 hook = GameObject.Find("hooknew").transform.position;
         string creatures = string.Join(" ", Host.Objects.Where(obj => obj.GetComponent<enemyPercision>() != null)
             .Select(obj => obj.transform.position + (obj.GetComponent<enemyPercision>().caught ? "caught" : "")));
         return "timer " + Scene.Text("Timer") + " caught " + Scene.Text("Caught") + " spawned " + master.howManySpawn

@@ -48,21 +48,15 @@ public static class Scene
         }
     }
 
-    /// <summary>The active object of that name, as a tap would find it; null when none shows.</summary>
-    public static GameObject Find(string name)
-    {
-        return GameObject.Find(name);
-    }
-
     public static string Text(string name)
     {
-        GameObject obj = Find(name);
+        GameObject obj = GameObject.Find(name);
         return obj == null ? "-" : obj.GetComponent<GUIText>().text;
     }
 
     public static string Shown(params string[] names)
     {
-        return string.Join(" ", names.Where(name => Find(name) != null));
+        return string.Join(" ", names.Where(name => GameObject.Find(name) != null));
     }
 
     /// <summary>Sounds, ads and other log lines since the last call.</summary>

@@ -49,11 +49,11 @@ public static class ShopScene
             GLOBAL.Item6, GLOBAL.Item7, GLOBAL.Item8, GLOBAL.Item9, GLOBAL.Item10 });
         string items = string.Join(" ", Enumerable.Range(1, 10).Select(item => item + ":L" + Scene.Text("Item" + item + "Level")
             + " " + Scene.Text("Item" + item + "GemsPrice") + "gems/" + Scene.Text("Item" + item + "GoldPrice") + "gold"
-            + (Scene.Find("Item" + item + "Gold") == null ? "(maxed)" : "")));
-        SpriteRenderer pick = Scene.Find("YourPick").GetComponent<SpriteRenderer>();
+            + (GameObject.Find("Item" + item + "Gold") == null ? "(maxed)" : "")));
+        SpriteRenderer pick = GameObject.Find("YourPick").GetComponent<SpriteRenderer>();
         return "gold " + GLOBAL.GOLD + " gems " + GLOBAL.GEMS + " | levels " + levels + " maxed " + GLOBAL.ITEMSMAXED
             + " | " + items + " | " + Scene.Text("Stats") + " | mine " + Scene.Text("MineRate") + " next " + Scene.Text("MinePrice")
-            + "gems" + (Scene.Find("MineUp") == null ? "(max)" : "") + " | pick " + pick.sprite.name
-            + " | pause " + (Scene.Find("PauseScreen") == null ? "hidden" : "shown") + " | " + Scene.Heard();
+            + "gems" + (GameObject.Find("MineUp") == null ? "(max)" : "") + " | pick " + pick.sprite.name
+            + " | pause " + (GameObject.Find("PauseScreen") == null ? "hidden" : "shown") + " | " + Scene.Heard();
     }
 }

@@ -105,8 +105,8 @@ public static class SunScene
         string enemies = string.Join(" ", live.Where(obj => !SpellNames.Contains(obj.name.Replace("(Clone)", "")))
             .Select(obj => obj.name.Replace("(Clone)", "")));
         return "level " + SunMaster.LEVEL + " clock " + EnemySpawner.gameTime.ToString("0.0") + " mana " + SunMaster.MANA + "/"
-            + SunMaster.maxMANA + " labels " + Scene.Find("ManaRegen").GetComponent<UnityEngine.UI.Text>().text + " "
-            + Scene.Find("Mana").GetComponent<UnityEngine.UI.Text>().text + " \"" + Scene.Text("Best") + "\" spell " + SunMaster.SpellSelected
+            + SunMaster.maxMANA + " labels " + GameObject.Find("ManaRegen").GetComponent<UnityEngine.UI.Text>().text + " "
+            + GameObject.Find("Mana").GetComponent<UnityEngine.UI.Text>().text + " \"" + Scene.Text("Best") + "\" spell " + SunMaster.SpellSelected
             + " | spells " + spells + " | enemies " + enemies + " | shown " + Scene.Shown("Star1", "Star2", "Star3", "Menu", "MenuButton")
             + " | sunstars " + sunstars + " INVOSTARS " + GLOBAL.INVOSTARS + " | timeScale " + Time.timeScale + " | " + Scene.Heard();
     }

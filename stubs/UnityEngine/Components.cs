@@ -52,14 +52,11 @@ namespace UnityEngine
         public bool enableEmission = true;
     }
 
+    /// <summary>Nothing is animated in the stand-in.</summary>
     public class Animation : Behaviour
     {
-        /// <summary>The clip last played, for the host to see.</summary>
-        public string playing;
-
         public void Play(string animation)
         {
-            playing = animation;
         }
     }
 
