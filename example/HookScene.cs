@@ -177,13 +177,14 @@ public static class HookScene
 
     /// <summary>
     /// Game time, health, mana, score and the caught label, stars, the end screen, abilities, gold,
-    /// the live heroes (with "hooked" while they ride the hook) and what was heard.
+    /// the live heroes (with "hooked" while they ride the hook, "hidden" while unseen) and what was heard.
     /// </summary>
     public static string Status()
     {
         Vector3 hook = GameObject.Find("hook").transform.position;
         string heroes = string.Join(" ", Host.Objects.Where(obj => obj.GetComponent<HookEnemyScript>() != null)
-            .Select(obj => obj.name.Replace("(Clone)", "") + obj.transform.position + (obj.transform.position == hook ? "hooked" : "")));
+            .Select(obj => obj.name.Replace("(Clone)", "") + obj.transform.position + (obj.transform.position == hook ? "hooked" : "")
+                + (obj.GetComponent<Renderer>().enabled ? "" : "hidden")));
         string stars = string.Join(" ", new[] { GLOBAL.hookstarlevel1, GLOBAL.hookstarlevel2, GLOBAL.hookstarlevel3,
             GLOBAL.hookstarlevel4, GLOBAL.hookstarlevel5, GLOBAL.hookstarlevel6 }.Select((n, i) => "L" + (i + 1) + ":" + n));
         string icons = string.Join(" ", new[] { "SongIcon", "StormIcon", "GodIcon", "AxeIcon" }

@@ -104,35 +104,43 @@ public class EnemySpawner : MonoBehaviour
               
 
                 // Star thresholds are 60, 80 and 100 seconds on every level. The activeSelf check
-                // makes each award happen once while the star stays shown. Each award adds one to
-                // the saved total, so the total grows again whenever a hidden star is shown again.
+                // makes each award happen once while the star stays shown. Only a star beyond the
+                // level's saved count is saved and added to the total, so a replay keeps the best.
                 if (gameTime > 60 && star1.activeSelf == false)
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar1", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar1") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar1", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    // Overwrites the 1 saved above without comparing to the stored value. The
-                    // checks run in order, so a long frame that crosses several thresholds still
-                    // leaves the highest count.
-                    PlayerPrefs.SetInt("sunstar1", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    // The checks run in order, so a long frame that crosses several thresholds
+                    // still leaves the highest count.
+                    if (PlayerPrefs.GetInt("sunstar1") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar1", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar1", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar1") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar1", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 
@@ -165,26 +173,35 @@ public class EnemySpawner : MonoBehaviour
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar2", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar2") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar2", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar2", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar2") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar2", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar2", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar2") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar2", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 
@@ -207,26 +224,35 @@ public class EnemySpawner : MonoBehaviour
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar3", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar3") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar3", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar3", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar3") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar3", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar3", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar3") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar3", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 
@@ -246,26 +272,35 @@ public class EnemySpawner : MonoBehaviour
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar4", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar4") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar4", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar4", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar4") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar4", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar4", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar4") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar4", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 
@@ -305,26 +340,35 @@ public class EnemySpawner : MonoBehaviour
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar5", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar5") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar5", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar5", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar5") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar5", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar5", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar5") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar5", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 
@@ -362,26 +406,35 @@ public class EnemySpawner : MonoBehaviour
                 {
                     star1.SetActive(true);
 
-                    PlayerPrefs.SetInt("sunstar6", 1);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar6") < 1)
+                    {
+                        PlayerPrefs.SetInt("sunstar6", 1);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
                 if (gameTime > 80 && star2.activeSelf == false)
                 {
                     star2.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar6", 2);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar6") < 2)
+                    {
+                        PlayerPrefs.SetInt("sunstar6", 2);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
 
 
                 if (gameTime > 100 && star3.activeSelf == false)
                 {
                     star3.SetActive(true);
-                    PlayerPrefs.SetInt("sunstar6", 3);
-                    GLOBAL.INVOSTARS++;
-                    PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    if (PlayerPrefs.GetInt("sunstar6") < 3)
+                    {
+                        PlayerPrefs.SetInt("sunstar6", 3);
+                        GLOBAL.INVOSTARS++;
+                        PlayerPrefs.SetInt("INVOSTARS", GLOBAL.INVOSTARS);
+                    }
                 }
             }
 

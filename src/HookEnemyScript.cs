@@ -223,6 +223,8 @@ public class HookEnemyScript : MonoBehaviour
 		{
 			GetComponent <Collider>().enabled = false;
 			GetComponent <Renderer>().enabled = false;
+			// Furion stays hidden until FurionScript ends the shift 2.7 s later.
+			shifting = true;
 			transform.position = transform.position + new Vector3(Random.Range(6,12),0,0);	
 			// The teleport effect marks where the hidden Furion will appear.
 			GameObject.Instantiate(TP,transform.position, transform.rotation);
@@ -417,8 +419,12 @@ public class HookEnemyScript : MonoBehaviour
 				{
 					spriteRenderer.color = new Color(0.7f,0.7f,0.7f,1f);
 				}
-                GameMaster.currentScore++;
-                CaughtCount.updateText2 = true;
+				// An escape, still past the screen end here, is no catch.
+				if(transform.position.x <= 8)
+				{
+					GameMaster.currentScore++;
+					CaughtCount.updateText2 = true;
+				}
                 resetHit = false;
 			gotHit = false;
 			if(!isKunkka)
@@ -472,6 +478,9 @@ public class HookEnemyScript : MonoBehaviour
 					{
 						case 1:
 						transform.position = GameMaster.lane1;
+						// An escape or a kill also lets it spawn its follower again.
+						phaseShiftTimer = 0;
+						storming = false;
 						break;
 					default:
 						Destroy(gameObject);

@@ -32,9 +32,9 @@ public class meatBallScript : MonoBehaviour {
 		if (aliveTimer > 4.75) {
 			Destroy (this.gameObject);
 				}
-		// The target is the unit heading times 100, measured from the world origin. Speed is 2
-		// units/s, then 4 after 1.3 s.
-		this.transform.position = Vector3.MoveTowards(this.transform.position,rottta.normalized*100,Time.deltaTime*(2+dropTime));
+		// The target lies 100 units from the spawn point along the heading. Speed is 2 units/s,
+		// then 4 after 1.3 s.
+		this.transform.position = Vector3.MoveTowards(this.transform.position,startposition+rottta.normalized*100,Time.deltaTime*(2+dropTime));
 		// This field is static, so the last instance to update sets it for all.
 		direction = rottta.normalized;
 		

@@ -26,7 +26,7 @@ public class moveWave : MonoBehaviour {
 		}
 		// Speed is 9 - 2t: 9 units/s at spawn, 5.5 at 1.75 s when the wave is removed, so it never
 		// goes negative.
-		this.transform.position = Vector3.MoveTowards(this.transform.position,rottta.normalized*100,Time.deltaTime*(9-(aliveTimer*2)));
+		this.transform.position = Vector3.MoveTowards(this.transform.position,startposition+rottta.normalized*100,Time.deltaTime*(9-(aliveTimer*2)));
 		// This field is static and shared by every wave; the last one to update wins.
 		direction = rottta.normalized;
 		

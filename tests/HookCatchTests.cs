@@ -74,8 +74,20 @@ public class HookCatchTests
         Play.Do("wait 0.02");
 
         Assert.Equal(150, GameMaster.health);
-        Assert.Equal(1, GameMaster.currentScore);
+        Assert.Equal(0, GameMaster.currentScore);
         Assert.True(hero.transform.position.x < -11f);
+    }
+
+    [Fact]
+    public void FurionShowsItselfWhereItsTeleportLanded()
+    {
+        GameMaster.inMenu = false;
+        HookEnemyScript furion = Spawn(gm.Furion1, -5f, 1f);
+        Assert.False(furion.GetComponent<Renderer>().enabled);
+
+        Play.Do("wait 3");
+        Assert.True(furion.GetComponent<Renderer>().enabled);
+        Assert.True(furion.GetComponent<Collider>().enabled);
     }
 
     [Fact]
@@ -152,6 +164,20 @@ public class HookCatchTests
         Play.Do("wait 0.02");
         Assert.Equal(1, Play.Count("Arc1(Clone)"));
         Assert.Equal(hook.transform.position, first.transform.position);
+    }
+
+    [Fact]
+    public void AnArcThatEscapedSpawnsItsFollowerAgain()
+    {
+        GameMaster.inMenu = false;
+        GameMaster.gameTime = 10f;
+        HookEnemyScript first = Spawn(gm.Arc1, -5f, 1f);
+        Play.Do("wait 2.6");
+        Assert.Equal(1, Play.Count("Arc2(Clone)"));
+
+        first.transform.position = new Vector3(8.2f, 1f, 0f);
+        Play.Do("wait 2.6");
+        Assert.Equal(2, Play.Count("Arc2(Clone)"));
     }
 
     [Fact]

@@ -35,6 +35,23 @@ public class SunTests
     }
 
     [Fact]
+    public void AReplayKeepsTheBestStarsAndCountsOnlyNewOnes()
+    {
+        Play.Do("click Level1");
+        Play.Do("wait 81");
+        Play.Do("click MenuButton");
+        Play.Do("wait 0.1");
+        Play.Do("click Level1");
+        Play.Do("wait 65");
+        Assert.Equal(2, PlayerPrefs.GetInt("sunstar1"));
+        Assert.Equal(2, PlayerPrefs.GetInt("INVOSTARS"));
+
+        Play.Do("wait 40");
+        Assert.Equal(3, PlayerPrefs.GetInt("sunstar1"));
+        Assert.Equal(3, PlayerPrefs.GetInt("INVOSTARS"));
+    }
+
+    [Fact]
     public void ACastWithTooLittleManaDoesNothing()
     {
         Play.Do("click Level1");
