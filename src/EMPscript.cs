@@ -5,7 +5,7 @@ public class EMPscript : MonoBehaviour {
 
 	private float timer;
 	private GameObject EMP;
-	private bool under;
+	private bool empShown;
 	// Use this for initialization
 	void Start () {
 
@@ -26,9 +26,9 @@ public class EMPscript : MonoBehaviour {
 		if (timer < 2.9f){
 			GetComponent<ParticleSystem> ().startSize = timer;
 					}
-		// under makes EMP appear and sound 91 play once. The object goes after 5 s.
-		if (timer > 2.9f && !under) {
-			under = true;
+		// empShown makes EMP appear and sound 91 play once. The object goes after 5 s.
+		if (timer > 2.9f && !empShown) {
+			empShown = true;
 			EMP.SetActive (true);
 			PlaySound.soundPlay = 91;
 		}

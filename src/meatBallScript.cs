@@ -4,9 +4,9 @@ public class meatBallScript : MonoBehaviour {
 	
 	Vector3 moveToward;
 	Vector3 startposition;
-	Vector3 rottta;
+	Vector3 heading;
 	float aliveTimer;
-	bool aliveON;
+	bool soundPlayed;
 	public static Vector3 direction;
 	float dropTime;
 	
@@ -15,16 +15,16 @@ public class meatBallScript : MonoBehaviour {
 		startposition = this.transform.position;
 		moveToward = SunMaster.mousePress;
 		// The heading is fixed at spawn from the spawn point to the press point.
-		rottta = moveToward - startposition;
+		heading = moveToward - startposition;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		aliveTimer += Time.deltaTime;
 		// Sound 89 plays once, after 1.2 s.
-		if (aliveTimer > 1.2f && !aliveON) {
+		if (aliveTimer > 1.2f && !soundPlayed) {
 			PlaySound.soundPlay = 89;
-			aliveON = true;
+			soundPlayed = true;
 		}
 		if(aliveTimer > 1.3f){
 				dropTime = 2;
@@ -34,11 +34,11 @@ public class meatBallScript : MonoBehaviour {
 				}
 		// The target lies 100 units from the spawn point along the heading. Speed is 2 units/s,
 		// then 4 after 1.3 s.
-		this.transform.position = Vector3.MoveTowards(this.transform.position,startposition+rottta.normalized*100,Time.deltaTime*(2+dropTime));
+		this.transform.position = Vector3.MoveTowards(this.transform.position,startposition+heading.normalized*100,Time.deltaTime*(2+dropTime));
 		// This field is static, so the last instance to update sets it for all.
-		direction = rottta.normalized;
+		direction = heading.normalized;
 		
-		float angle = Mathf.Atan2(rottta.y, rottta.x) * Mathf.Rad2Deg;
+		float angle = Mathf.Atan2(heading.y, heading.x) * Mathf.Rad2Deg;
 		transform.rotation = Quaternion.AngleAxis(angle, Vector3.forward);
 	}
 }
