@@ -226,11 +226,12 @@ public class GameMaster : MonoBehaviour {
     }
 
     /// <summary>
-    /// Prepares a run on level boo. It refreshes health and mana from the items, counts the start,
-    /// and shows the in-level stars already earned. level and gameTime are not changed here. Only
-    /// exact counts of 1, 2 and 3 light stars, and a boo outside 1–6 leaves all three hidden.
+    /// Prepares a run on level whichLevel. It refreshes health and mana from the items, counts the
+    /// start, and shows the in-level stars already earned. level and gameTime are not changed here.
+    /// Only exact counts of 1, 2 and 3 light stars, and a whichLevel outside 1–6 leaves all three
+    /// hidden.
     /// </summary>
-    public void startLevel(int boo)
+    public void startLevel(int whichLevel)
     {
         uiIcons.manyTimes8 = GLOBAL.Item8;
         uiIcons.changeBack = true;
@@ -255,7 +256,7 @@ public class GameMaster : MonoBehaviour {
         star2.SetActive(false);
         star3.SetActive(false);
 
-        switch (boo)
+        switch (whichLevel)
         {
             case 1:
                 if (GLOBAL.hookstarlevel1 == 1)
@@ -479,11 +480,11 @@ public class GameMaster : MonoBehaviour {
     /// </summary>
     void checkAchievement7()
     {
-        int who;
-        who = GLOBAL.hookstarlevel1 + GLOBAL.hookstarlevel2 + GLOBAL.hookstarlevel3 + GLOBAL.hookstarlevel4; 
+        int stars;
+        stars = GLOBAL.hookstarlevel1 + GLOBAL.hookstarlevel2 + GLOBAL.hookstarlevel3 + GLOBAL.hookstarlevel4; 
 
-        // who > 2 means at least 3 stars. The tests below need at least 6 and at least 9.
-        if (who>2 && GLOBAL.uiachievement26 != 1)
+        // stars > 2 means at least 3 stars. The tests below need at least 6 and at least 9.
+        if (stars>2 && GLOBAL.uiachievement26 != 1)
         {
             GLOBAL.uiachievement26 = 1;
             PlayerPrefs.SetInt("uiachievement26", 1);
@@ -491,7 +492,7 @@ public class GameMaster : MonoBehaviour {
             GLOBAL.AchievementText2 = "3/3";
             AchievementAnimation.fireBanner();           
         }
-        if (who > 5 && GLOBAL.uiachievement28 != 1)
+        if (stars > 5 && GLOBAL.uiachievement28 != 1)
         {
             GLOBAL.uiachievement28 = 1;
             PlayerPrefs.SetInt("uiachievement28", 1);
@@ -499,7 +500,7 @@ public class GameMaster : MonoBehaviour {
             GLOBAL.AchievementText2 = "6/6";
             AchievementAnimation.fireBanner();
         }
-        if (who > 8 && GLOBAL.uiachievement30 != 1)
+        if (stars > 8 && GLOBAL.uiachievement30 != 1)
         {
             GLOBAL.uiachievement30 = 1;
             PlayerPrefs.SetInt("uiachievement30", 1);
@@ -545,7 +546,7 @@ public class GameMaster : MonoBehaviour {
     /// <summary>
     /// Seconds since the last mana tick. The remainder is kept.
     /// </summary>
-    private float manaing;
+    private float manaTimer;
 
     public static bool Reset;
 
@@ -642,12 +643,12 @@ public class GameMaster : MonoBehaviour {
         #region MPregeneration
         // Mana regeneration is not gated by gameOn, so it also runs in menus and in the UI.
         // Subtracting 1 instead of zeroing keeps the remainder, so ticks average one per second. A
-        // long frame leaves manaing above 1, and the extra ticks are paid out one per later frame.
-        manaing += Time.deltaTime;
+        // long frame leaves manaTimer above 1, and the extra ticks are paid out one per later frame.
+        manaTimer += Time.deltaTime;
 
-        if (manaing > 1f)
+        if (manaTimer > 1f)
         {
-            manaing--;
+            manaTimer--;
             // Each tick gives 1 plus GLOBAL.Item4. With Item4 = 2, mana rises 3 per second until
             // it reaches maxmana.
             MPregen = 1;

@@ -39,7 +39,7 @@ public class SunMaster : MonoBehaviour {
 	/// <summary>
 	/// Seconds since the last mana tick. The remainder is kept.
 	/// </summary>
-	private float manaing;
+	private float manaTimer;
 
 	// Use this for initialization
 	void Start () {
@@ -52,9 +52,9 @@ public class SunMaster : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 		// Scaled time, so mana stands still while the menu has stopped the clock.
-		manaing += Time.deltaTime;
-		if (manaing > 1f) {
-			manaing--;
+		manaTimer += Time.deltaTime;
+		if (manaTimer > 1f) {
+			manaTimer--;
 			MANA += 7 + GLOBAL.Item4;
 			if (MANA > maxMANA) {
 				MANA = maxMANA;
