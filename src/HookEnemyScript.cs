@@ -21,7 +21,7 @@ public class HookEnemyScript : MonoBehaviour
 	public int whichArc;
 	
 	/// <summary>
-	/// All type routines share these timers and the shifting, storming and slarking flags, and each
+	/// All type routines share these timers and the shifting, storming and leaping flags, and each
 	/// routine gives them its own meaning.
 	/// </summary>
 	private float phaseShiftTimer;
@@ -31,7 +31,7 @@ public class HookEnemyScript : MonoBehaviour
 	private bool killed;
 	private bool shifting;
 	private bool blinking;
-	private bool slarking;
+	private bool leaping;
 	private bool extralife;
 	private bool storming;
 	public Sprite[] sprites;
@@ -98,7 +98,7 @@ public class HookEnemyScript : MonoBehaviour
 	public GameObject otherArc;
 	Vector2 arcposition;
 
-	private Meepo2 m2;
+	private Meepo2 partner;
 	private int power;
 
 	private void Start()
@@ -134,14 +134,14 @@ public class HookEnemyScript : MonoBehaviour
 			if(gameObject.name == "Meepo11(Clone)")
 			{
 				GameObject.Instantiate(meepo12, transform.position, transform.rotation);
-				// The partner is found by its clone name. m2 is told to reset whenever this Meepo
-				// is hooked.
-				m2 = GameObject.Find("Meepo12(Clone)").GetComponent<Meepo2>();
+				// The partner is found by its clone name and is told to reset whenever this Meepo is
+				// hooked.
+				partner = GameObject.Find("Meepo12(Clone)").GetComponent<Meepo2>();
 			}
 			if(gameObject.name == "Meepo21(Clone)")
 			{
 				GameObject.Instantiate(meepo22, transform.position, transform.rotation);
-				m2 = GameObject.Find("Meepo22(Clone)").GetComponent<Meepo2>();
+				partner = GameObject.Find("Meepo22(Clone)").GetComponent<Meepo2>();
 			}
 		}
 		if(isChen)
@@ -402,7 +402,7 @@ public class HookEnemyScript : MonoBehaviour
 				// A hooked Meepo resets its partner too. Otherwise it leaves a death effect.
 				if(gotHit)
 				{
-					m2.resetHit = true;
+					partner.resetHit = true;
 				}
 				else
 				{
@@ -1036,11 +1036,11 @@ public class HookEnemyScript : MonoBehaviour
 			phaseShiftTimer += Time.deltaTime;
 		transform.position = transform.position + new Vector3(speed*Time.deltaTime,0,0);
 
-		if(!slarking)
+		if(!leaping)
 		{
 			if(phaseShiftTimer > 3)
 			{
-				slarking = true;
+				leaping = true;
 				phaseShiftTimer = 0;
 				PlaySound.soundPlay = 27;
 			}
@@ -1061,7 +1061,7 @@ public class HookEnemyScript : MonoBehaviour
 				transform.position = transform.position - new Vector3(0,Time.deltaTime*2,0);
 				if(phaseShiftTimer > 0.6f)
 				{
-					slarking = false;
+					leaping = false;
 				}
 			}
 		}
@@ -1078,11 +1078,11 @@ public class HookEnemyScript : MonoBehaviour
 			phaseShiftTimer += Time.deltaTime;
 			transform.position = transform.position + new Vector3(speed*Time.deltaTime,0,0);
 			
-			if(!slarking)
+			if(!leaping)
 			{
 				if(phaseShiftTimer > 3)
 				{
-					slarking = true;
+					leaping = true;
 					phaseShiftTimer = 0;
 					PlaySound.soundPlay = 29;
 				}
@@ -1103,7 +1103,7 @@ public class HookEnemyScript : MonoBehaviour
 					transform.position = transform.position - new Vector3(0,Time.deltaTime*2,0);
 					if(phaseShiftTimer > 0.6f)
 					{
-						slarking = false;
+						leaping = false;
 					}
 				}
 			}
