@@ -52,7 +52,7 @@ public class EnemySpawner : MonoBehaviour
     /// Interval timer for the repeating spawns in levels 3 to 6. It is only zeroed when a spawn
     /// fires, not on game end, so a partly filled interval carries into the next run.
     /// </summary>
-    private float gameTimer;
+    private float spawnTimer;
 
     void Update()
     {
@@ -212,11 +212,11 @@ public class EnemySpawner : MonoBehaviour
                 // No alive check here: a new copy spawns each time more than 2 seconds have built
                 // up, so copies pile up if they are not destroyed. The remainder past 2 is dropped
                 // on reset. At 60 fps it takes 121 frames, about 2.017 s, between spawns.
-                gameTimer = gameTimer + Time.deltaTime;
-                if (gameTimer > 2)
+                spawnTimer = spawnTimer + Time.deltaTime;
+                if (spawnTimer > 2)
                 {
                     Instantiate(Creep1, transform.position, transform.rotation);
-                    gameTimer = 0;
+                    spawnTimer = 0;
                 }
 
 
@@ -260,11 +260,11 @@ public class EnemySpawner : MonoBehaviour
             if (SunMaster.LEVEL == 4)
             {
 
-                gameTimer = gameTimer + Time.deltaTime;
-                if (gameTimer > 2)
+                spawnTimer = spawnTimer + Time.deltaTime;
+                if (spawnTimer > 2)
                 {
                     Instantiate(Mega1, transform.position, transform.rotation);
-                    gameTimer = 0;
+                    spawnTimer = 0;
                 }
 
 
@@ -307,13 +307,13 @@ public class EnemySpawner : MonoBehaviour
             if (SunMaster.LEVEL == 5)
             {
 
-                gameTimer = gameTimer + Time.deltaTime;
-                // Medusa first appears once gameTimer passes 70 seconds, then about every 70
+                spawnTimer = spawnTimer + Time.deltaTime;
+                // Medusa first appears once spawnTimer passes 70 seconds, then about every 70
                 // seconds, with no alive check.
-                if (gameTimer > 70)
+                if (spawnTimer > 70)
                 {
                     Instantiate(Medusa1, transform.position, transform.rotation);
-                    gameTimer = 0;
+                    spawnTimer = 0;
                 }
 
 
@@ -376,11 +376,11 @@ public class EnemySpawner : MonoBehaviour
             if (SunMaster.LEVEL == 6)
             {
 
-                gameTimer = gameTimer + Time.deltaTime;
-                if (gameTimer > 70)
+                spawnTimer = spawnTimer + Time.deltaTime;
+                if (spawnTimer > 70)
                 {
                     Instantiate(Medusa1, transform.position, transform.rotation);
-                    gameTimer = 0;
+                    spawnTimer = 0;
                 }
 
 
