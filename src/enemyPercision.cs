@@ -103,9 +103,9 @@ public class enemyPercision : MonoBehaviour {
 	}
 
 
-	void OnTriggerEnter2D(Collider2D player) {
+	void OnTriggerEnter2D(Collider2D other) {
 		// Only a hook that is still going out catches, so a returning hook scores nothing.
-		if (player.gameObject.name == "hooknew" && hook.hookUpdate == true) {
+		if (other.gameObject.name == "hooknew" && hook.hookUpdate == true) {
 			Debug.Log ("hooked");
 			hook.returnHook = true;
 			caught = true;
@@ -113,7 +113,7 @@ public class enemyPercision : MonoBehaviour {
 		}
 		// The 0.5 s grace stops a fresh spawn dying at once. The timer of 2 exceeds 1.3, so a
 		// replacement spawns on the next master update.
-		if (player.gameObject.name == "pumpkinDrop(Clone)" && aliveTime > 0.5) {
+		if (other.gameObject.name == "pumpkinDrop(Clone)" && aliveTime > 0.5) {
 			mP.enemySpawnTimer = 2f;
 			mP.howManySpawn --;
 			Destroy (this.gameObject);
