@@ -156,7 +156,7 @@ public class HookEnemyScript : MonoBehaviour
 		{
 			GetComponent<ParticleSystem>().enableEmission = false;
 		}
-		spriteRenderer = GetComponent<Renderer>() as SpriteRenderer;
+		spriteRenderer = GetComponent<SpriteRenderer>();
 		if (GameMaster.level == 2) 
 		{
 			spriteRenderer.color = new Color (0.7f,0.7f,0.7f,1f);

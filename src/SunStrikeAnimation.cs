@@ -47,7 +47,7 @@ public class SunStrikeAnimation : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		
-		spriteRenderer = GetComponent<Renderer> () as SpriteRenderer;
+		spriteRenderer = GetComponent<SpriteRenderer> ();
 		
 		stage = 1;
 		// Sits 1.5 units above the pointer's world position, at z 0.

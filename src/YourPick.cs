@@ -11,7 +11,7 @@ public class YourPick : MonoBehaviour
 	void Start ()
 	{
 
-		spriteRenderer = GetComponent<Renderer> () as SpriteRenderer;
+		spriteRenderer = GetComponent<SpriteRenderer> ();
 		// TEAMLOCKED must lie within 0 to sprites.Length-1.
 		spriteRenderer.sprite = sprites [GLOBAL.TEAMLOCKED];
 	}
