@@ -37,7 +37,7 @@ public static class SunScene
         SunStrikeAnimation animation = strike.AddComponent<SunStrikeAnimation>();
         animation.framesPerSecond = 10f;
         Sprite[] sprites = Scene.Sprites("sunstrike", 22);
-        for (int i = 0; i < 22; i++)
+        for (int i = 0; i < sprites.Length; i++)
         {
             typeof(SunStrikeAnimation).GetField("sprite" + (i + 1)).SetValue(animation, sprites[i]);
         }
